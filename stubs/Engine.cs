@@ -132,8 +132,8 @@ namespace UnityEngine
             foreach (GameObject o in GameObject.all.Where(o => o.activeSelf))
             {
                 Vector3 oc = o.transform.position - ray.origin;
-                float along = Vector3.Dot(oc, ray.direction), off = Vector3.Dot(oc, oc) - along * along;
-                if (Vector3.Dot(oc, oc) <= 0.25f || off > 0.25f) continue;
+                float square = Vector3.Dot(oc, oc), along = Vector3.Dot(oc, ray.direction), off = square - along * along;
+                if (square <= 0.25f || off > 0.25f) continue;
                 float enter = along - MathF.Sqrt(0.25f - off);
                 if (enter < 0 || enter > nearest) continue;
                 nearest = enter;
